@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class backToHome : MonoBehaviour
+{
+    public void backHome()
+    {
+        Application.LoadLevel("home");
+        statsManager.LoadUI(true);
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class backToInternet : MonoBehaviour
+{
+    public void returnToInternet()
+    {
+        Application.LoadLevel("internet");
+        statsManager.LoadUI(true);
+    }
+}

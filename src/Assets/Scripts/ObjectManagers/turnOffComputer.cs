@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class turnOffComputer : MonoBehaviour {
+
+    void OnMouseDown()
+    {
+        Application.LoadLevel("home");
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class turnOnComputer : MonoBehaviour {
+
+    void OnMouseDown()
+    {
+        Application.LoadLevel("computerPulpit");
+    }
+	
+}

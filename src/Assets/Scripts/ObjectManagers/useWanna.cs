@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class useWanna : MonoBehaviour {
+
+    private static int currentTime;
+	// Use this for initialization
+	void Start () {
+        if (currentTime == 0)
+        {
+            currentTime = PlayerPrefs.GetInt("time") - PlayerPrefs.GetInt("wannaDelay");
+        }
+	}
+
+    void OnMouseDown()
+    {
+        if (PlayerPrefs.GetInt("time") - PlayerPrefs.GetInt("wannaDelay") >= currentTime)
+        {
+            currentTime = PlayerPrefs.GetInt("time");
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("max"));
+            PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("max"));
+            statsManager.DisplayMessage("Uzupełniono statystyki");
+        }
+        else
+        {
+            statsManager.DisplayMessage("Można użyć za: " + (PlayerPrefs.GetInt("wannaDelay") - (PlayerPrefs.GetInt("time") - currentTime)) + "s");
+        }
+        
+    }
+}

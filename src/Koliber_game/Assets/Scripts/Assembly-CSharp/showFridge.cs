@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class showFridge : MonoBehaviour {
+	void OnMouseDown(){
+		Application.LoadLevel("fridge");
+	}
+}

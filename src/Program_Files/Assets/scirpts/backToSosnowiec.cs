@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class backToSosnowiec : MonoBehaviour
+{
+    public void enterSosnowiec()
+    {
+        Application.LoadLevel("sosnowiec");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goBench : MonoBehaviour
+{
+    private void OnMouseDown()
+    {
+        Application.LoadLevel("bench");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goLydl : MonoBehaviour
+{
+    private void OnMouseDown()
+    {
+        Application.LoadLevel("lydl");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goMonopolowyR : MonoBehaviour
+{
+    private void OnMouseDown()
+    {
+        Application.LoadLevel("monopolowy");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goMonument : MonoBehaviour
+{
+    private void OnMouseDown()
+    {
+        Application.LoadLevel("monument");
+    }
+}

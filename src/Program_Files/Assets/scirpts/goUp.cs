@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goUp : MonoBehaviour
+{
+    private void OnMouseDown()
+    {
+        Application.LoadLevel("up");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goWorkshopSzwagier : MonoBehaviour
+{
+    private void OnMouseDown()
+    {
+        Application.LoadLevel("workshopSzwagier");
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goBarek : MonoBehaviour {
+	void OnMouseDown()
+    {
+		Application.LoadLevel("barek");
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goCommercial : MonoBehaviour {
+	void OnMouseDown()
+    {
+		Application.LoadLevel("commercial");
+        statsManager.LoadUI(false);
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goHome : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("home");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goKibel : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("kibel");
+        statsManager.LoadUI(false);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goLeveling : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("leveling");
+        statsManager.LoadUI(false);
+    }
+}

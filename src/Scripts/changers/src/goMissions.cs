@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goMissions : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("missions");
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goMonopolowy : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("stragan");
+    }
+}

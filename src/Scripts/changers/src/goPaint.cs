@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goPaint: MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("paint");
+        statsManager.LoadUI(false);
+    }
+}

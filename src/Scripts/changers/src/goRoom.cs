@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goRoom : MonoBehaviour
+{
+    public void visitRightRoom()
+    {
+        Application.LoadLevel("room");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goStodola : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("stodola");
+        
+    }
+}

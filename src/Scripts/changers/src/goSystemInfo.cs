@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goSystemInfo : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("systemInfo");
+    }
+}

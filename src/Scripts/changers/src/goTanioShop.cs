@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goTanioShop : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("tanioShop");
+        statsManager.LoadUI(false);
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goToolbox : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("toolbox");
+    }
+}

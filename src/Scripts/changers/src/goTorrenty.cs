@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goTorrenty : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("torrenty");
+    }
+}

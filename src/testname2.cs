@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class goAlchemik : MonoBehaviour {
+    void OnMouseDown()
+    {
+        Application.LoadLevel("alchemik");
+    }
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class goBimberFactory : MonoBehaviour {
+
+    void OnMouseDown() {
+        Application.LoadLevel("bimberFactory");
+    }
+}
