@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts a fresh run: no keys, no objects but the persistent HUD and the ad manager, as the start builds them.
+public abstract class Game
+{
+    protected readonly statsManager Hud;
+
+    protected Game()
+    {
+        Host.Reset();
+        Hud = Program.BuildHud();
+        new GameObject("ads").AddComponent<adManager>();
+        Host.Frame(0.02f);
+    }
+
+    // A scene object with one script: built inactive, fields set, then activated (Awake), as a scene loads.
+    protected static T Make<T>(Action<T> fields = null) where T : MonoBehaviour, new()
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T script = go.AddComponent<T>();
+        fields?.Invoke(script);
+        go.SetActive(true);
+        return script;
+    }
+
+    protected static Text Text() { return new GameObject("text").AddComponent<Text>(); }
+
+    protected static GameObject Hidden()
+    {
+        var go = new GameObject("hidden");
+        go.SetActive(false);
+        return go;
+    }
+
+    // The text of the alert that statsManager.DisplayMessage shows, or null.
+    protected static string Alert
+    {
+        get { return GameObject.FindGameObjectWithTag("alert")?.transform.GetChild(0).GetChild(0).GetComponent<Text>().text; }
+    }
+
+    protected static void Click(Component c) { c.gameObject.SendMessage("OnMouseDown"); }
+
+    // The menu's new game, as a player starts one.
+    protected static void NewGame()
+    {
+        Make<enterMain>(e =>
+        {
+            e.map = new Sprite[4];
+            e.mapIcon = new GameObject("icon").AddComponent<Image>();
+            e.mapName = Text();
+        }).somethingNew();
+    }
+}
