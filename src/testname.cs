@@ -269,13 +269,13 @@ public class enterMain : MonoBehaviour {
 
     public void openAchievements()
     {
-
+        Social.ShowAchievementsUI();
 
     }
 
     public void openLeaderboards()
     {
-
+        Social.ShowLeaderboardUI();
     }
 
 }

@@ -41,9 +41,9 @@ public class systemInfoManager : MonoBehaviour {
             {
                 timeCounter.text = "Czas : " + hour.ToString() + ":0" + min.ToString() + ":0" + sec.ToString();
             }
-            if (hour < 10 && min >= 10 && sec >= 10)
+            if (hour >= 10 && min >= 10 && sec < 10)
             {
-                timeCounter.text = "Czas : 0" + hour.ToString() + ":" + min.ToString() + ":" + sec.ToString();
+                timeCounter.text = "Czas : " + hour.ToString() + ":" + min.ToString() + ":0" + sec.ToString();
             }
             if (min < 10 && hour >= 10 && sec >= 10)
             {

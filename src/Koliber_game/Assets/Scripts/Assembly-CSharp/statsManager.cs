@@ -120,7 +120,7 @@ public class statsManager : MonoBehaviour
                 if (PlayerPrefs.GetInt("drinkTimer3") <= 0)
                 {
                     PlayerPrefs.SetInt("drink3", 0);
-                    PlayerPrefs.SetInt("drinkTimer", 0);
+                    PlayerPrefs.SetInt("drinkTimer3", 0);
                 }
             }
             if (PlayerPrefs.GetInt("drink4") == 1)
@@ -129,7 +129,7 @@ public class statsManager : MonoBehaviour
                 if (PlayerPrefs.GetInt("drinkTimer4") <= 0)
                 {
                     PlayerPrefs.SetInt("drink4", 0);
-                    PlayerPrefs.SetInt("drinkTimer", 0);
+                    PlayerPrefs.SetInt("drinkTimer4", 0);
                 }
             }
             if (PlayerPrefs.GetFloat("food") > 2000)
