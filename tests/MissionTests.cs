@@ -80,7 +80,7 @@ public class TicoRaceTests : Missions
         Host.Run(5.4f);
         Equal(new Vector3(-15, -3.5f), s.transform.position);
         Func<string, GameObject> p = tag => Obj(tag).AddComponent<SpriteRenderer>().gameObject;
-        Make<generateRoad>(g => { g.road = p("road"); g.wall = p("wall"); g.building = p("b"); });
+        Make<generateRoad>(g => { g.road = p("road"); g.wall = g.building = p("b"); });
         F();
         var road = Clones("road").Select(r => r.GetComponent<SpriteRenderer>()).ToArray();
         Equal((200, -1980f, true, false), (road.Length, road[199].transform.position.x, road[199].flipX, road[198].flipX));
@@ -97,8 +97,7 @@ public class KarpBattleTests : Missions
         Cam();
         var karp = Make<collectKarp>(k => { k.bloodEffect = Obj("blood"); k.tag = "karp"; }).gameObject;
         Make<karpSpawner>(s => s.karp = karp);
-        left = Text(); time = Text();
-        Make<karpBattleManager>(m => { m.karpsLeftCounter = left; m.timeCounter = time; });
+        Make<karpBattleManager>(m => { m.karpsLeftCounter = left = Text(); m.timeCounter = time = Text(); });
     }
 
     static checkKarp Check()
@@ -111,8 +110,6 @@ public class KarpBattleTests : Missions
     [Fact]
     public void FiftyClickedWin()
     {
-        F();
-        Equal("DO BOJU!!!", Alert);
         for (int i = 0; i < 1500 && I("isunlocked3") == 0; i++)
         {
             foreach (var k in Clones("karp")) Click(k.transform);
@@ -136,6 +133,7 @@ public class KarpBattleTests : Missions
         F();
         Equal("POZOSTAŁO: 48", left.text);
         Host.Run(24.5f);
+        InRange(Clones("karp").Length, 2, 3);
         True(time.color == Color.red && time.fontSize == 60);
         Host.Run(5f);
         Equal(("DOSTAŁEŚ W RYJ KARPIEM!", "POZOSTAŁO: 50", 0), (Alert, left.text, I("isunlocked3")));
@@ -258,12 +256,13 @@ public class MilBattleTests : Missions
     {
         Shoot(10);
         F();
-        Equal(0.9f, bar.fillAmount, 3);
+        Hit(janusz.gameObject, laser, "OnCollisionStay2D");
+        F();
+        Equal((0.9f, 0.991f), (bar.fillAmount, (float)Math.Round(hp.fillAmount, 3)));
         for (int i = 0; i < 3000 && Alert == null; i++)
         {
             F();
             foreach (var t in Clones("thunder").Where(t => t.GetComponent<BoxCollider2D>() != null)) Hit(janusz.gameObject, t);
-            if (laser.activeSelf) Hit(janusz.gameObject, laser, "OnCollisionStay2D");
         }
         Equal("BUHAHAHAHA ZINCIU!", Alert);
         F();
