@@ -164,6 +164,7 @@ namespace UnityEngine
         {
             if (destroyed) return;
             destroyed = true;
+            foreach (var c in components) c.destroyed = true;
             all.Remove(this);
             transform.parent?.children.Remove(transform);
             foreach (var child in transform.children.ToList()) child.gameObject.DestroyNow();
@@ -228,9 +229,12 @@ namespace UnityEngine
             Call("Awake");
         }
 
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
         internal object Call(string method)
         {
-            MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (!methods.TryGetValue((GetType(), method), out MethodInfo m))
+                methods[(GetType(), method)] = m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             try { return m?.Invoke(this, null); }
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
