@@ -75,6 +75,7 @@ public class marketController : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("money") >= PlayerPrefs.GetInt ("cjPrice") * 1000) {
 			PlayerPrefs.SetInt ("money", PlayerPrefs.GetInt ("money") - PlayerPrefs.GetInt ("cjPrice") * 1000);
 			PlayerPrefs.SetInt ("cyberJanusz", PlayerPrefs.GetInt ("cyberJanusz") + 1000);
+			amount.text = "x" + PlayerPrefs.GetInt ("cyberJanusz");
 		}
 	}
 }
