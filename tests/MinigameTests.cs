@@ -25,7 +25,7 @@ public class KibelTests : Play
     [Fact]
     public void ToiletFollowsPointerAndScoresHitsForXp()
     {
-        PlayerPrefs.SetInt("xp", 10); Click(Make<goKibel>()); Equal("kibel", Host.Scene); False(HudOn); Cam();
+        NewGame(); Click(Make<goKibel>()); Equal("kibel", Host.Scene); False(HudOn); Cam();
         Text counter = Counter();
         var kibel = Make<kibelController>(k => { k.tag = "Fire"; k.transform.position = new Vector3(0, -4, 0); });
         Host.Pointer(new Vector3(1280, 0, 0), true); Host.Run(0.1f);
@@ -36,7 +36,7 @@ public class KibelTests : Play
         var shits = Enumerable.Range(0, 3).Select(i => Make<collectShit>().transform).ToList();
         shits.ForEach(s => Hit(s, kibel.gameObject));
         Equal("3", counter.text); All(shits, s => True(s.gameObject == null));
-        kibel.escapeKibel(); Equal(11, I("xp")); Equal("bathroom", Host.Scene); True(HudOn);
+        kibel.escapeKibel(); Equal(1, I("xp")); Equal("bathroom", Host.Scene); True(HudOn);
     }
 }
 
@@ -45,7 +45,7 @@ public class CebulaGameTests : Play
     [Fact]
     public void TwoClicksServeOnionThatBouncesUntilAMiss()
     {
-        Click(Make<goCebulaGame>()); Equal("cebulaGame", Host.Scene); False(HudOn); Cam();
+        NewGame(); Click(Make<goCebulaGame>()); Equal("cebulaGame", Host.Scene); False(HudOn); Cam();
         GameObject v = new GameObject("v"), h = new GameObject("h");
         foreach (var w in new[] { v, h, v, h }) w.AddComponent<BoxCollider2D>();
         Make<locateColliders>(l => { l.vertical = v; l.horizontal = h; });
@@ -91,7 +91,7 @@ public class RobberyTests : Play
     [Fact]
     public void TheRobberyNeedsLevelThree()
     {
-        Click(Make<goTraktor>()); Equal("TracktorRobbery", Host.Scene); False(HudOn);
+        NewGame(); PlayerPrefs.SetInt("level", 2); Click(Make<goTraktor>()); Equal("TracktorRobbery", Host.Scene); False(HudOn);
         var low = Make<RobberyManager>(r => r.LevelRequieredText = Text());
         Host.Frame(0.02f); Equal(Color.red, low.LevelRequieredText.color);
         low.LetsBegin(); Equal("MASZ ZA NISKI POZIOM", Alert); Equal("TracktorRobbery", Host.Scene);
@@ -149,7 +149,7 @@ public class TractorWorkTests : Play
     [Fact]
     public void UpgradedBucketFillsTheBarn()
     {
-        PlayerPrefs.SetInt("money", 6000); PlayerPrefs.SetInt("tracktorUpgradeB", 2);
+        NewGame(); PlayerPrefs.SetInt("money", 6000); PlayerPrefs.SetInt("tracktorUpgradeB", 2);
         var m = Make<tracktorWorkplaceManager>(w => { w.engineCost = Text(); w.bucketCost = Text(); });
         Host.Frame(0.02f); Equal(Color.green, m.bucketCost.color);
         m.upgradeEngine(); m.upgradeBucket(); m.upgradeBucket(); Host.Frame(0.02f);
