@@ -36,7 +36,7 @@ public class ChangerTests : HudGame
         Call<backToInternet>(g => g.returnToInternet(), "internet", true); Call<backToRadom>(g => g.enterRadom(), "radom", true);
         Call<escapeStodola>(g => g.exitStodola(), "main", true);
         I("actualMap", 2); Go<leaveHome>("sosnowiec", true);
-        I("actualMap", 1); // GoMainP destroys its grandparent
+        I("actualMap", 1);
         Call<DestroyItself>(d => { d.transform.SetParent(Program.Child(new GameObject("ui"), "panel").transform); d.GoMainP(); }, "radom", true);
         I("isPioter", 1); I("isunlocked1", 1); I("isunlocked2", 1); I("isunlocked4", 1);
         Go<goBed>(null, null, "Nie ma piniunszków na kolejne 500+");

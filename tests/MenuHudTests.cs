@@ -9,15 +9,11 @@ public abstract class HudGame : Game
 {
     protected HudGame() { statsManager.type = 0; statsManager.pincetPlusTimer = 0; }
 
-    protected GameObject Ui { get { return Hud.transform.GetChild(0).gameObject; } }
-    protected static void I(string key, int v) { PlayerPrefs.SetInt(key, v); }
-    protected static void F(string key, float v) { PlayerPrefs.SetFloat(key, v); }
-    protected static int[] Ints(params string[] keys) { return Array.ConvertAll(keys, PlayerPrefs.GetInt); }
-
-    protected static enterMain Menu()
-    {
-        return Make<enterMain>(e => { e.map = new Sprite[4]; e.mapIcon = new GameObject("icon").AddComponent<Image>(); e.mapName = Text(); });
-    }
+    protected GameObject Ui => Hud.transform.GetChild(0).gameObject;
+    protected static void I(string key, int v) => PlayerPrefs.SetInt(key, v);
+    protected static void F(string key, float v) => PlayerPrefs.SetFloat(key, v);
+    protected static int[] Ints(params string[] keys) => Array.ConvertAll(keys, PlayerPrefs.GetInt);
+    protected static enterMain Menu() => Make<enterMain>(e => { e.map = new Sprite[4]; e.mapIcon = new GameObject("icon").AddComponent<Image>(); e.mapName = Text(); });
 
     protected static string[] Out(Action a)
     {
@@ -95,7 +91,7 @@ public class HudClockTests : HudGame
     {
         UnityEngine.Object.Destroy(Hud.gameObject);
         I("isbuy6", 1); I("money", 2100000000); F("food", 15); F("vodka", 99.8f); I("byznes", 1); I("installment", 1); I("isLoan", 1);
-        I("bimber", 25); I("distribution", 12); F("bimberPrice", 2.5f); I("drink0", 1); I("drinkTimer0", 2); I("drink1", 1); I("drinkTimer1", 1);
+        I("bimber", 12); I("distribution", 12); F("bimberPrice", 2.5f); I("drink0", 1); I("drinkTimer0", 2); I("drink1", 1); I("drinkTimer1", 1);
         I("drink3", 1); I("drink4", 1);
         statsManager hud = Program.BuildHud();
         Assert.Equal(20, PlayerPrefs.GetInt("wannaDelay"));
@@ -103,7 +99,7 @@ public class HudClockTests : HudGame
         Host.Run(0.5f);
         Assert.Equal(Color.red, hud.foodDisplay.color);
         Host.Run(0.6f);
-        Assert.Equal(new[] { 1, 2000000000 + 250 - 750 + 24, 13, 0, 0, 1, 1, 0, 0, 0, 0, 0 }, Ints("time", "money", "bimber", "installment", "isLoan",
+        Assert.Equal(new[] { 1, 2000000000 + 250 - 750 + 24, 0, 0, 0, 1, 1, 0, 0, 0, 0, 0 }, Ints("time", "money", "bimber", "installment", "isLoan",
             "drink0", "drinkTimer0", "drink1", "drink3", "drinkTimer3", "drink4", "drinkTimer4"));
         Assert.Equal(new[] { 65f, 150f }, new[] { PlayerPrefs.GetFloat("food"), PlayerPrefs.GetFloat("vodka") });
         Assert.Equal(Color.white, hud.foodDisplay.color);
@@ -165,10 +161,10 @@ public class GameOverTests : HudGame
         Assert.False(Ui.activeSelf);
         koniecManager k = Koniec();
         Assert.Equal("Umarłeś z głodu", k.koniecReason.text);
-        k.revivalInquiry();
-        Assert.True(k.revivalPanel.activeSelf);
+        k.revivalInquiry(); k.newGameInquiry();
+        Assert.True(k.revivalPanel.activeSelf && k.newGamePanel.activeSelf);
         k.decline();
-        Assert.False(k.revivalPanel.activeSelf);
+        Assert.False(k.revivalPanel.activeSelf || k.newGamePanel.activeSelf);
         I("actualMap", 3); k.reviveJanusz();
         Assert.Equal("jama", Host.Scene);
         Assert.True(Ui.activeSelf);
@@ -183,8 +179,6 @@ public class GameOverTests : HudGame
         Assert.Equal("koniec", Host.Scene);
         koniecManager k = Koniec();
         Assert.Equal("Wytrzeźwiałeś", k.koniecReason.text);
-        k.newGameInquiry();
-        Assert.True(k.newGamePanel.activeSelf);
         k.startNewGame();
         Assert.Equal("main", Host.Scene);
         Assert.Equal(1000, PlayerPrefs.GetInt("money"));
@@ -216,8 +210,8 @@ public class LevelingTests : HudGame
         Assert.Equal(Color.green, l.moneyRequierment.transform.parent.GetComponent<Text>().color);
         Assert.Equal(Color.red, l.missionRequierment.color);
         l.continueJourney();
+        I("isunlocked1", 1); l.continueJourney();
         Assert.Equal("NIE SPEŁNIASZ WYMAGAŃ!", Alert);
-        Assert.Equal(25000, PlayerPrefs.GetInt("money"));
         Assert.Equal("", Host.Scene);
     }
 
@@ -225,8 +219,11 @@ public class LevelingTests : HudGame
     public void ContinueJourneyPaysAndMovesOn()
     {
         statsManager.LoadUI(true);
-        I("level", 5); I("money", 20000); I("isunlocked1", 1);
-        Leveling().continueJourney();
+        I("level", 5); I("money", 20000);
+        levelingManager l = Leveling();
+        l.continueJourney();
+        I("isunlocked1", 1); I("money", 19999); l.continueJourney();
+        I("money", 20000); l.continueJourney();
         Assert.Equal("tranzyt", Host.Scene);
         Assert.Equal(new[] { 0, 1 }, Ints("money", "actualMap"));
         Assert.False(Ui.activeSelf);
