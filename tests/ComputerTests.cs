@@ -5,19 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The stand-in's console: opened links, shown ads.
-public abstract class ComputerGame : Game
-{
-    protected static string Out(Action a)
-    {
-        var old = Console.Out;
-        var w = new StringWriter();
-        Console.SetOut(w);
-        try { a(); } finally { Console.SetOut(old); }
-        return w.ToString();
-    }
-}
-
 public class TvTests : Game
 {
     [Fact]
@@ -124,7 +111,7 @@ public class SystemInfoTests : Game
     }
 }
 
-public class TorrentTests : ComputerGame
+public class TorrentTests : Game
 {
     static torrentyManager Torrent(string title)
     {
@@ -217,7 +204,7 @@ public class MarketTests : Game
     }
 }
 
-public class CommercialTests : ComputerGame
+public class CommercialTests : Game
 {
     [Fact]
     public void EachAdRewardsOnceAfterTheRewardedVideo()

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -12,6 +13,8 @@ public abstract class Game
     protected Game()
     {
         Host.Reset();
+        statsManager.type = 0;
+        statsManager.pincetPlusTimer = 0;
         Hud = Program.BuildHud();
         new GameObject("ads").AddComponent<adManager>();
         Host.Frame(0.02f);
@@ -45,14 +48,31 @@ public abstract class Game
 
     protected static void Click(Component c) { c.gameObject.SendMessage("OnMouseDown"); }
 
-    // The menu's new game, as a player starts one.
-    protected static void NewGame()
+    // The camera tagged "MainCamera", with the animator its shakers play.
+    protected static void Cam()
     {
-        Make<enterMain>(e =>
+        new GameObject("cam") { tag = "MainCamera" }.AddComponent<Camera>().gameObject.AddComponent<Animator>();
+    }
+
+    // What the stand-ins said on the console (links opened, ads shown, sign-in UI asked for).
+    protected static string Out(Action a)
+    {
+        TextWriter old = Console.Out, w = new StringWriter();
+        Console.SetOut(w);
+        try { a(); } finally { Console.SetOut(old); }
+        return w.ToString();
+    }
+
+    protected static enterMain Menu()
+    {
+        return Make<enterMain>(e =>
         {
             e.map = new Sprite[4];
             e.mapIcon = new GameObject("icon").AddComponent<Image>();
             e.mapName = Text();
-        }).somethingNew();
+        });
     }
+
+    // The menu's new game, as a player starts one.
+    protected static void NewGame() { Menu().somethingNew(); }
 }

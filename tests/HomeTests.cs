@@ -263,12 +263,7 @@ public class FurnitureShopTests : Home
         p.buy();
         Assert.Equal(0, P.GetInt("isbuy11"));
         Assert.Equal(600, P.GetInt("money"));
-        var o = Console.Out;
-        var w = new System.IO.StringWriter();
-        Console.SetOut(w);
-        p.watchAdPanel();
-        Console.SetOut(o);
-        Assert.Contains("Ad shown: video", w.ToString());
+        Assert.Contains("Ad shown: video", Out(p.watchAdPanel));
     }
 }
 

@@ -4,24 +4,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The scripts' statics as in a fresh process.
 public abstract class HudGame : Game
 {
-    protected HudGame() { statsManager.type = 0; statsManager.pincetPlusTimer = 0; }
-
     protected GameObject Ui => Hud.transform.GetChild(0).gameObject;
     protected static void I(string key, int v) => PlayerPrefs.SetInt(key, v);
     protected static void F(string key, float v) => PlayerPrefs.SetFloat(key, v);
     protected static int[] Ints(params string[] keys) => Array.ConvertAll(keys, PlayerPrefs.GetInt);
-    protected static enterMain Menu() => Make<enterMain>(e => { e.map = new Sprite[4]; e.mapIcon = new GameObject("icon").AddComponent<Image>(); e.mapName = Text(); });
-
-    protected static string[] Out(Action a)
-    {
-        TextWriter o = Console.Out, w = new StringWriter();
-        Console.SetOut(w);
-        try { a(); } finally { Console.SetOut(o); }
-        return w.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
-    }
+    protected static string[] Lines(Action a) => Out(a).Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
 }
 
 public class SplashTests : HudGame
@@ -62,7 +51,7 @@ public class CreditsTests : HudGame
     {
         enterMain m = Menu();
         Assert.Equal(new[] { "Open URL: https://www.youtube.com/user/creditedauthor", "Open URL: https://www.youtube.com/watch?v=exampleVideo",
-            "Open URL: https://www.facebook.com/example-studio/" }, Out(() => { m.credit1(); m.credit2(); m.credit3(); }));
+            "Open URL: https://www.facebook.com/example-studio/" }, Lines(() => { m.credit1(); m.credit2(); m.credit3(); }));
         m.credit4();
         Assert.Equal("janusze", Host.Scene);
         Transform list = new GameObject("list").transform;
@@ -80,7 +69,7 @@ public class SocialTests : HudGame
     public void AchievementsAndLeaderboardsAskForTheUi()
     {
         enterMain m = Menu();
-        Assert.Equal(new[] { "Achievements UI asked for", "Leaderboard UI asked for" }, Out(() => { m.openAchievements(); m.openLeaderboards(); }));
+        Assert.Equal(new[] { "Achievements UI asked for", "Leaderboard UI asked for" }, Lines(() => { m.openAchievements(); m.openLeaderboards(); }));
     }
 }
 

@@ -11,7 +11,6 @@ public abstract class Play : Game
     protected static float F(string key) { return PlayerPrefs.GetFloat(key); }
     protected static Image Img() { return new GameObject("img").AddComponent<Image>(); }
     protected static void Hit(Component c, GameObject other) { c.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(other)); }
-    protected static void Cam() { new GameObject("cam") { tag = "MainCamera" }.AddComponent<Camera>(); }
     protected static Text Counter() { var go = new GameObject("counter") { tag = "counter" }; go.AddComponent<Animator>(); return go.AddComponent<Text>(); }
     protected static void Tap(float y = 0)
     {

@@ -10,7 +10,6 @@ public abstract class Missions : Game
 {
     protected static GameObject Obj(string tag = "Untagged") => new GameObject(tag) { tag = tag };
     protected static GameObject[] Clones(string tag) => GameObject.FindGameObjectsWithTag(tag).Where(g => g.name.EndsWith("(Clone)")).ToArray();
-    protected static void Cam() => Obj("MainCamera").AddComponent<Camera>().gameObject.AddComponent<Animator>();
     protected static void Hit(GameObject to, GameObject by, string m = "OnCollisionEnter2D") => to.SendMessage(m, new Collision2D(by));
     protected static void Clicks(int n) { for (int i = 0; i < n; i++) { Host.Pointer(Vector3.zero, i % 2 == 0); F(); } }
     protected static void F() => Host.Frame(0.02f);
