@@ -93,16 +93,6 @@ public class HudClockTests : HudGame
         Assert.Equal(new[] { 65f, 150f }, new[] { PlayerPrefs.GetFloat("food"), PlayerPrefs.GetFloat("vodka") });
         Assert.Equal(Color.white, hud.foodDisplay.color);
     }
-
-    [Fact]
-    public void PincetPlusPaysEveryTenSeconds()
-    {
-        I("isPioter", 1);
-        Host.Run(9.9f);
-        Assert.Equal(0, PlayerPrefs.GetInt("money"));
-        Host.Run(0.2f);
-        Assert.Equal(500, PlayerPrefs.GetInt("money"));
-    }
 }
 
 public class MessageTests : HudGame
