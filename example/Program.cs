@@ -13,6 +13,18 @@ public static class Program
         while (Host.Scene != "menu") Host.Frame(0.02f);
         Console.WriteLine(Host.Scene);
 
+        BuildMenu().somethingNew();
+
+        for (int second = 1; second <= 3; second++)
+        {
+            Host.Run(1f);
+            Console.WriteLine(Host.Scene + ": money " + hud.moneyDisplay.text + ", food " + hud.foodDisplay.text + ", vodka " + hud.vodkaDisplay.text);
+        }
+    }
+
+    // The menu's enterMain with the map's icon and name and the question panel.
+    public static enterMain BuildMenu()
+    {
         var menu = new GameObject("menu");
         menu.SetActive(false);
         var enter = menu.AddComponent<enterMain>();
@@ -21,13 +33,7 @@ public static class Program
         enter.mapName = Child(menu, "mapName").AddComponent<Text>();
         enter.questionPanel = Child(menu, "questionPanel");
         menu.SetActive(true);
-        enter.somethingNew();
-
-        for (int second = 1; second <= 3; second++)
-        {
-            Host.Run(1f);
-            Console.WriteLine(Host.Scene + ": money " + hud.moneyDisplay.text + ", food " + hud.foodDisplay.text + ", vodka " + hud.vodkaDisplay.text);
-        }
+        return enter;
     }
 
     // The persistent HUD as the scenes hold it: children 0 game UI, 1 message panel, 2 mission-complete panel.

@@ -63,16 +63,6 @@ public abstract class Game
         return w.ToString();
     }
 
-    protected static enterMain Menu()
-    {
-        return Make<enterMain>(e =>
-        {
-            e.map = new Sprite[4];
-            e.mapIcon = new GameObject("icon").AddComponent<Image>();
-            e.mapName = Text();
-        });
-    }
-
     // The menu's new game, as a player starts one.
-    protected static void NewGame() { Menu().somethingNew(); }
+    protected static void NewGame() { Program.BuildMenu().somethingNew(); }
 }

@@ -31,7 +31,7 @@ public class ContinueTests : HudGame
     [Fact]
     public void NoSaveOnlySaysSoASaveGoesToTheMap()
     {
-        enterMain m = Menu();
+        enterMain m = Program.BuildMenu();
         m.continueJanuszTrip();
         Assert.Equal("NIE MASZ ŻADNEGO ZAPISU!", Alert);
         Assert.Equal("", Host.Scene);
@@ -49,7 +49,7 @@ public class CreditsTests : HudGame
     [Fact]
     public void LinksOpenAndTheListStopsAtAnEmptyName()
     {
-        enterMain m = Menu();
+        enterMain m = Program.BuildMenu();
         Assert.Equal(new[] { "Open URL: https://www.youtube.com/user/creditedauthor", "Open URL: https://www.youtube.com/watch?v=exampleVideo",
             "Open URL: https://www.facebook.com/example-studio/" }, Lines(() => { m.credit1(); m.credit2(); m.credit3(); }));
         m.credit4();
@@ -68,7 +68,7 @@ public class SocialTests : HudGame
     [Fact]
     public void AchievementsAndLeaderboardsAskForTheUi()
     {
-        enterMain m = Menu();
+        enterMain m = Program.BuildMenu();
         Assert.Equal(new[] { "Achievements UI asked for", "Leaderboard UI asked for" }, Lines(() => { m.openAchievements(); m.openLeaderboards(); }));
     }
 }

@@ -44,7 +44,8 @@ namespace UnityEngine
 
         public static void Frame(float frame)
         {
-            foreach (var b in Behaviours())
+            List<MonoBehaviour> behaviours = GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+            foreach (var b in behaviours)
                 if (!b.started && b.Running)
                 {
                     b.started = true;
@@ -55,12 +56,12 @@ namespace UnityEngine
             {
                 fixedTime -= FixedStep;
                 Time.deltaTime = FixedStep;
-                foreach (var b in Behaviours()) if (b.started && b.Running) b.Call("FixedUpdate");
+                foreach (var b in behaviours) if (b.started && b.Running) b.Call("FixedUpdate");
                 foreach (var body in GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Rigidbody2D>()).ToList())
                     body.transform.position = body.transform.position + (Vector3)body.velocity * FixedStep;
             }
             Time.deltaTime = frame;
-            foreach (var b in Behaviours()) if (b.started && b.Running) b.Call("Update");
+            foreach (var b in behaviours) if (b.started && b.Running) b.Call("Update");
             time += frame;
             foreach (var r in routines.Where(r => r.resumeAt <= time + 1e-4f).ToList())
             {
@@ -82,11 +83,6 @@ namespace UnityEngine
             if (!routine.MoveNext()) return;
             float wait = routine.Current is WaitForSeconds w ? w.seconds : 0;
             routines.Add((owner, routine, time + wait));
-        }
-
-        static List<MonoBehaviour> Behaviours()
-        {
-            return GameObject.all.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
         }
     }
 

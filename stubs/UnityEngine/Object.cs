@@ -26,13 +26,12 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            GameObject source = original as GameObject ?? (original as Component).gameObject;
+            GameObject source = Owner(original);
             var map = new Dictionary<Object, Object>();
             GameObject clone = source.Clone(map);
             foreach (var pair in map)
                 if (pair.Value is Component c && !(c is Transform)) c.Remap(map);
             clone.transform.localPosition = source.transform.position;
-            clone.transform.rotation = source.transform.rotation;
             clone.Activated();
             return (T)map[original];
         }
@@ -40,7 +39,7 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             T clone = Instantiate(original);
-            GameObject go = clone as GameObject ?? (clone as Component).gameObject;
+            GameObject go = Owner(clone);
             go.transform.position = position;
             go.transform.rotation = rotation;
             return clone;
@@ -59,9 +58,11 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target)
         {
-            GameObject go = target as GameObject ?? (target as Component).gameObject;
-            go.persistent = true;
+            Owner(target).persistent = true;
         }
+
+        // The object itself, or the object a component sits on.
+        static GameObject Owner(Object o) { return o as GameObject ?? ((Component)o).gameObject; }
     }
 
     public class GameObject : Object
