@@ -22,7 +22,7 @@ public class onionAttack : MonoBehaviour {
             lenght = Vector3.Distance(startPos, endPos);
         }
 
-        transform.localPosition = Vector3.Lerp(startPos, endPos, speed * Time.deltaTime);
+        transform.localPosition = Vector3.Lerp(transform.localPosition, endPos, speed * Time.deltaTime);
 
     }
 }

@@ -175,19 +175,21 @@ public class MarketTests : Game
             Assert.Equal(money, PlayerPrefs.GetInt("money"));
             Assert.Equal("x" + cj, amount.text);
         }
-        m.buy(); // under 1000 CJ the game charges nothing
-        Has(1, 1500000);
+        m.buy();
+        m.buy();
+        Has(2, 1498000);
         m.buyAll();
         m.buyAll(); // refused
-        Has(1001, 500000);
-        m.buy();
-        Has(1002, 499000);
+        Has(1002, 498000);
         m.sell();
-        Has(1001, 500000);
+        Has(1001, 499000);
         m.sellAll();
-        Has(0, 1501000);
+        Has(0, 1500000);
         m.sell();
-        Has(0, 1501000);
+        Has(0, 1500000);
+        PlayerPrefs.SetInt("money", 999);
+        m.buy();
+        Has(0, 999);
         m.freezeAndDefreeze();
         Assert.Equal("Zamróź kurs", caption.text);
         int last = 1000, moves = 0;

@@ -141,10 +141,10 @@ public class BarekTests : Home
     [Fact]
     public void DrinksComeFromTheBarekWhileVodkaIsBelowMax()
     {
-        Set(("v1", 1), ("v2", 2), ("v3", 1), ("drinkF", 99));
+        Set(("v1", 1), ("v2", 2), ("v3", 1));
         var b = Make<barekManager>(m => { m.flachaCounter = Text(); m.piwoCounter = Text(); m.vodkaCounter = Text(); });
         Host.Frame(0.02f);
-        b.drinkPiwo();
+        b.drinkPiwo(); // at max
         Assert.Equal("1", b.piwoCounter.text);
         P.SetFloat("vodka", 85);
         b.drinkFlacha();
@@ -154,9 +154,11 @@ public class BarekTests : Home
         Assert.Equal("0", b.flachaCounter.text);
         P.SetFloat("vodka", 50);
         b.drinkVodka();
-        b.drinkVodka();
+        b.drinkVodka(); // no bottle left
         Assert.Equal("0", b.vodkaCounter.text);
-        Assert.Equal(1, P.GetInt("drinkV"));
+        Assert.Equal((1, 68f), (P.GetInt("drinkV"), P.GetFloat("vodka")));
+        b.drinkPiwo();
+        Assert.Equal(73f, P.GetFloat("vodka"));
     }
 }
 

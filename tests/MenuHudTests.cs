@@ -88,7 +88,7 @@ public class HudClockTests : HudGame
         Host.Run(0.5f);
         Assert.Equal(Color.red, hud.foodDisplay.color);
         Host.Run(0.6f);
-        Assert.Equal(new[] { 1, 2000000000 + 250 - 750 + 24, 0, 0, 0, 1, 1, 0, 0, 0, 0, 0 }, Ints("time", "money", "bimber", "installment", "isLoan",
+        Assert.Equal(new[] { 1, 2000000000 + 250 - 750 + 30, 0, 0, 0, 1, 1, 0, 0, 0, 0, 0 }, Ints("time", "money", "bimber", "installment", "isLoan",
             "drink0", "drinkTimer0", "drink1", "drink3", "drinkTimer3", "drink4", "drinkTimer4"));
         Assert.Equal(new[] { 65f, 150f }, new[] { PlayerPrefs.GetFloat("food"), PlayerPrefs.GetFloat("vodka") });
         Assert.Equal(Color.white, hud.foodDisplay.color);

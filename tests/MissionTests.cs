@@ -272,8 +272,15 @@ public class MilBattleTests : Missions
     public void OnionAttackLerpsToPlayer()
     {
         var o = Make<onionAttack>(a => a.transform.position = new Vector3(5, 6));
-        Host.Run(1f);
-        Equal(new Vector3(4, 4.8f), o.transform.position);
+        float last = 10;
+        for (int i = 0; i < 50; i++)
+        {
+            F();
+            float d = Vector3.Distance(o.transform.position, janusz.transform.position);
+            True(d < last);
+            last = d;
+        }
+        True(last < 0.001f);
     }
 }
 

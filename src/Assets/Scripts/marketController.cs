@@ -63,9 +63,7 @@ public class marketController : MonoBehaviour {
 
 	public void buy() {
 		if (PlayerPrefs.GetInt ("money") >= PlayerPrefs.GetInt ("cjPrice")) {
-			if (PlayerPrefs.GetInt ("cyberJanusz") >= 1000) {
-				PlayerPrefs.SetInt ("money", PlayerPrefs.GetInt ("money") - PlayerPrefs.GetInt ("cjPrice"));
-			}
+			PlayerPrefs.SetInt ("money", PlayerPrefs.GetInt ("money") - PlayerPrefs.GetInt ("cjPrice"));
 			PlayerPrefs.SetInt ("cyberJanusz", PlayerPrefs.GetInt ("cyberJanusz") + 1);
 			amount.text = "x" + PlayerPrefs.GetInt ("cyberJanusz");
 		}

@@ -15,10 +15,7 @@ public class barekManager : MonoBehaviour {
         if(PlayerPrefs.GetFloat("vodka") < PlayerPrefs.GetFloat("max") && PlayerPrefs.GetInt("v2")>0)
         {
             PlayerPrefs.SetInt("drinkF", PlayerPrefs.GetInt("drinkF") + 1);
-            if (PlayerPrefs.GetInt("drinkF") >= 100)
-            {
-                PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("vodka") + 10);
-            }
+            PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("vodka") + 10);
 
             PlayerPrefs.SetInt("v2", PlayerPrefs.GetInt("v2") - 1);
 
@@ -37,10 +34,7 @@ public class barekManager : MonoBehaviour {
         if (PlayerPrefs.GetFloat("vodka") < PlayerPrefs.GetFloat("max") && PlayerPrefs.GetInt("v3") > 0)
         {
             PlayerPrefs.SetInt("drinkB", PlayerPrefs.GetInt("drinkB") + 1);
-            if (PlayerPrefs.GetInt("drinkB") >= 100)
-            {
-                PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("vodka") + 5);
-            }
+            PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("vodka") + 5);
 
             PlayerPrefs.SetInt("v3", PlayerPrefs.GetInt("v3") - 1);
 
@@ -57,10 +51,7 @@ public class barekManager : MonoBehaviour {
         if (PlayerPrefs.GetFloat("vodka") < PlayerPrefs.GetFloat("max") && PlayerPrefs.GetInt("v1") > 0)
         {
             PlayerPrefs.SetInt("drinkV", PlayerPrefs.GetInt("drinkV") + 1);
-            if (PlayerPrefs.GetInt("drinkV") >= 100)
-            {
-                PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("vodka") + 18);
-            }
+            PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("vodka") + 18);
 
             PlayerPrefs.SetInt("v1", PlayerPrefs.GetInt("v1") - 1);
 

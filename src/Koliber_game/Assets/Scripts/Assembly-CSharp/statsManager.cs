@@ -140,7 +140,7 @@ public class statsManager : MonoBehaviour
             if (PlayerPrefs.GetInt("bimber") >= PlayerPrefs.GetInt("distribution"))
             {
                 PlayerPrefs.SetInt("bimber", PlayerPrefs.GetInt("bimber") - PlayerPrefs.GetInt("distribution"));
-                PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") + PlayerPrefs.GetInt("distribution") * (int)PlayerPrefs.GetFloat("bimberPrice"));
+                PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") + (int)(PlayerPrefs.GetInt("distribution") * PlayerPrefs.GetFloat("bimberPrice")));
             }
         }
 
