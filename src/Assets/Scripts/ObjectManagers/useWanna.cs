@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class useWanna : MonoBehaviour {
 
-    private static int currentTime;
+    private static int currentTime = int.MinValue;
 	// Use this for initialization
 	void Start () {
-        if (currentTime == 0)
+        if (currentTime == int.MinValue)
         {
             currentTime = PlayerPrefs.GetInt("time") - PlayerPrefs.GetInt("wannaDelay");
         }

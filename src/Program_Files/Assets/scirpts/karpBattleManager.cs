@@ -10,6 +10,7 @@ public class karpBattleManager : MonoBehaviour
 
     private void Start()
     {
+        karpsLeft = 50;
         statsManager.DisplayMessage("DO BOJU!!!");
     }
 

@@ -17,9 +17,9 @@ public class movePaddle : MonoBehaviour
     void Start()
     {
         x = -Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x+1.2f ;
-        transform.position = new Vector3(x, Mathf.Clamp(ball.position.y, min, max), 0);
         min = Camera.main.ScreenToWorldPoint(new Vector3(0, Screen.height, 0)).y / -1 +2.0f;
         max = -min;
+        transform.position = new Vector3(x, Mathf.Clamp(ball.position.y, min, max), 0);
     }
 
     // Update is called once per frame

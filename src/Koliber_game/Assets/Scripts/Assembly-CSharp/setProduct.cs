@@ -100,7 +100,7 @@ public class setProduct : MonoBehaviour {
 
 	public void buy(){
 		if (PlayerPrefs.GetInt("isbuy" + actualProduct.ToString())==0){
-        		if (PlayerPrefs.GetInt("money") > price[actualProduct] && dialogueWindow.active)
+        		if (PlayerPrefs.GetInt("money") >= price[actualProduct] && dialogueWindow.active)
         		{
         		    PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - price[actualProduct]);
         		    PlayerPrefs.SetInt("isbuy" + actualProduct.ToString(), 1);
