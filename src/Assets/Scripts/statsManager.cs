@@ -272,8 +272,8 @@ public class statsManager : MonoBehaviour
         if (type != 0)
         {
             PlayerPrefs.SetInt("money", (int)(PlayerPrefs.GetInt("money") * 0.75));
-            PlayerPrefs.SetFloat("vodka", (float)(PlayerPrefs.GetFloat("max") / 2));
-            PlayerPrefs.SetFloat("food", (float)(PlayerPrefs.GetFloat("max") / 2));
+            PlayerPrefs.SetFloat("vodka", PlayerPrefs.GetFloat("max") / 2);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("max") / 2);
             LoadUI(false);
             Application.LoadLevel("koniec");
         }

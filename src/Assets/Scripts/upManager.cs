@@ -49,7 +49,7 @@ public class upManager : MonoBehaviour
         }
 
         levelDisplay.text = "POZIOM  -  " + level.ToString();
-        levelBar.fillAmount = (float)PlayerPrefs.GetInt("usXp") / (float)requieredXp;
+        levelBar.fillAmount = (float)PlayerPrefs.GetInt("usXp") / requieredXp;
 
         finalL = earningsL * (level + 1);
         finalM = earningsM * (level + 1);

@@ -13,11 +13,11 @@ public class GenerateTerrain : MonoBehaviour {
 	
         for(int i = 0; i < distance; i++)
         {
-            GameObject newGround = Instantiate(groundElement, new Vector3(i*-2f,-4.5f,0f),Quaternion.identity);
+            Instantiate(groundElement, new Vector3(i*-2f,-4.5f,0f),Quaternion.identity);
 
             if (i <= distance/5)
             {
-                GameObject newTree = Instantiate(tree, new Vector3(i * -10, Random.Range(-2f,0), 0f), Quaternion.identity);
+                Instantiate(tree, new Vector3(i * -10, Random.Range(-2f,0), 0f), Quaternion.identity);
             }
         }
 	}

@@ -14,7 +14,7 @@ public class HayBaleGenerator : MonoBehaviour {
         if(actualTimer > timer)
         {
             actualTimer = 0;
-            GameObject newHayBale = Instantiate(HayBalePrefab, new Vector3(Random.Range(-6f,6f), 10f), Quaternion.identity);
+            Instantiate(HayBalePrefab, new Vector3(Random.Range(-6f,6f), 10f), Quaternion.identity);
         }
 		
 	}

@@ -7,7 +7,7 @@ public class HaystackColliding : MonoBehaviour {
     {
         if(collision.gameObject.tag == "Traktor")
         {
-            GameObject effect = Instantiate(hitEffect, transform.position, Quaternion.identity);
+            Instantiate(hitEffect, transform.position, Quaternion.identity);
             collision.gameObject.GetComponent<ControlTracktorNight>().TakeDamage();
             Destroy(this.gameObject);
         }

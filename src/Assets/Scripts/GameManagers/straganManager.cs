@@ -34,7 +34,7 @@ public class straganManager : MonoBehaviour {
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 10);
             eatManager.addFood("cebula", 1);
             cloudCaption.text = "Dobry wybór kierowniku";
-            GameObject temp = Instantiate(buySound) as GameObject;
+            GameObject temp = Instantiate(buySound);
             Destroy(temp, 2.0f);
                 
         }
@@ -55,7 +55,7 @@ public class straganManager : MonoBehaviour {
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 15);
             eatManager.addFood("burak", 1);
             cloudCaption.text = "Dobry wybór kierowniku";
-            GameObject temp = Instantiate(buySound) as GameObject;
+            GameObject temp = Instantiate(buySound);
             Destroy(temp, 2.0f);
         }
         else
@@ -75,7 +75,7 @@ public class straganManager : MonoBehaviour {
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 8);
             eatManager.addFood("kartofle", 1);
             cloudCaption.text = "Dobry wybór kierowniku";
-            GameObject temp = Instantiate(buySound) as GameObject;
+            GameObject temp = Instantiate(buySound);
             Destroy(temp, 2.0f);
         }
         else
@@ -95,7 +95,7 @@ public class straganManager : MonoBehaviour {
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 40);
             eatManager.addFood("chleb", 1);
             cloudCaption.text = "Dobry wybór kierowniku";
-            GameObject temp = Instantiate(buySound) as GameObject;
+            GameObject temp = Instantiate(buySound);
             Destroy(temp, 2.0f);
         }
         else
@@ -115,7 +115,7 @@ public class straganManager : MonoBehaviour {
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 35);
             eatManager.addFood("kaszanka", 1);
             cloudCaption.text = "Dobry wybór kierowniku";
-            GameObject temp = Instantiate(buySound) as GameObject;
+            GameObject temp = Instantiate(buySound);
             Destroy(temp, 2.0f);
         }
         else
@@ -139,7 +139,7 @@ public class straganManager : MonoBehaviour {
             eatManager.addFood("kartofle", 1);
             eatManager.addFood("chleb", 1);
             cloudCaption.text = "Koszyczek na każdą okazję!";
-            GameObject temp = Instantiate(buySound) as GameObject;
+            GameObject temp = Instantiate(buySound);
             Destroy(temp, 2.0f);
         }
         else
@@ -164,7 +164,7 @@ public class straganManager : MonoBehaviour {
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 12);
             PlayerPrefs.SetInt("tires", PlayerPrefs.GetInt("tires") + 1);
             cloudCaption.text = "Panie, te opony to dobre na opał są...";
-            GameObject temp = Instantiate(buySound) as GameObject;
+            GameObject temp = Instantiate(buySound);
             Destroy(temp, 2.0f);
         }
         else
@@ -181,7 +181,7 @@ public class straganManager : MonoBehaviour {
                 PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 120);
                 PlayerPrefs.SetInt("v1", PlayerPrefs.GetInt("v1") + 1);
                 cloudCaption.text = "Pryma sort wybór";
-                GameObject temp = Instantiate(buySound) as GameObject;
+                GameObject temp = Instantiate(buySound);
                 Destroy(temp, 2.0f);
             }
             else
@@ -203,7 +203,7 @@ public class straganManager : MonoBehaviour {
                 PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 65);
                 PlayerPrefs.SetInt("v2", PlayerPrefs.GetInt("v2") + 1);
                 cloudCaption.text = "Dobra, a jaka mocna";
-                GameObject temp = Instantiate(buySound) as GameObject;
+                GameObject temp = Instantiate(buySound);
                 Destroy(temp, 2.0f);
             }
             else
@@ -225,7 +225,7 @@ public class straganManager : MonoBehaviour {
                 PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - 20);
                 PlayerPrefs.SetInt("v3", PlayerPrefs.GetInt("v3") + 1);
                 cloudCaption.text = "Chluśnij sobie kierowniku!";
-                GameObject temp = Instantiate(buySound) as GameObject;
+                GameObject temp = Instantiate(buySound);
                 Destroy(temp, 2.0f);
             }
             else
