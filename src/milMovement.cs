@@ -18,7 +18,7 @@ public class milMovement : MonoBehaviour {
     float winTimer;
 
     public GameObject broomLight, winEffect;
-    Animator bL;
+    Animator broomLightAnimator;
     bool isstarted;
     bool islaser;
     LineRenderer laserBeam;
@@ -41,7 +41,7 @@ public class milMovement : MonoBehaviour {
         PlayerPrefs.SetInt("isunlocked4", 0);
         healthBar.fillAmount = 1f;
         playerPos = player.position;
-        bL = broomLight.GetComponent<Animator>();
+        broomLightAnimator = broomLight.GetComponent<Animator>();
         laserBeam = laserPos.GetComponent<LineRenderer>();
         laserBeam.enabled = false;
 	}
@@ -134,7 +134,7 @@ public class milMovement : MonoBehaviour {
                 isstarted = true;
                 if (extraAttackTimer > 0f)
                 {
-                    bL.Play("lightShine", 0, 0.1f);
+                    broomLightAnimator.Play("lightShine", 0, 0.1f);
                 }
                 extraAttackTimer = 0f;
                 thunderSpeed = 0.2f;
@@ -144,7 +144,7 @@ public class milMovement : MonoBehaviour {
                 isstarted = true;
                 if (extraAttackTimer > 0f)
                 {
-                    bL.Play("lightShine", 0, 0.1f);
+                    broomLightAnimator.Play("lightShine", 0, 0.1f);
 
                 }
                 extraAttackTimer = 0f;

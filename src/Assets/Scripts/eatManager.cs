@@ -6,21 +6,21 @@ public class eatManager : MonoBehaviour
 
     public Text[] valueCounter;
     public Text wageCounter;
-    private float[] f;
+    private float[] foodValue;
     public static int[] wage = { 16, 4, 8, 2, 32, 32, 24};          //kaszanka, cebula, burak, kartofle, bigos, zurek, chleb
 
 
 
     private void Start()
     {
-        f = new float[7];
-        f[0] = 15f;
-        f[1] = 4f;
-        f[2] = 6f;
-        f[3] = 2f;
-        f[4] = 80f;
-        f[5] = 80f;
-        f[6] = 20f;
+        foodValue = new float[7];
+        foodValue[0] = 15f;
+        foodValue[1] = 4f;
+        foodValue[2] = 6f;
+        foodValue[3] = 2f;
+        foodValue[4] = 80f;
+        foodValue[5] = 80f;
+        foodValue[6] = 20f;
         changeValues();
         configureFood();
     }
@@ -47,7 +47,7 @@ public class eatManager : MonoBehaviour
         if (PlayerPrefs.GetInt("kaszanka") > 0 && PlayerPrefs.GetFloat("food") < PlayerPrefs.GetFloat("max"))
         {
             PlayerPrefs.SetInt("kaszanka", PlayerPrefs.GetInt("kaszanka") - 1);
-            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + f[0]);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + foodValue[0]);
             PlayerPrefs.SetInt("wage", PlayerPrefs.GetInt("wage") - wage[0]);
             changeValues();
             configureFood();
@@ -58,7 +58,7 @@ public class eatManager : MonoBehaviour
         if (PlayerPrefs.GetInt("cebula") > 0 && PlayerPrefs.GetFloat("food") < PlayerPrefs.GetFloat("max"))
         {
             PlayerPrefs.SetInt("cebula", PlayerPrefs.GetInt("cebula") - 1);
-            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + f[1]);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + foodValue[1]);
             PlayerPrefs.SetInt("wage", PlayerPrefs.GetInt("wage") - wage[1]);
             changeValues();
             configureFood();
@@ -69,7 +69,7 @@ public class eatManager : MonoBehaviour
         if (PlayerPrefs.GetInt("burak") > 0 && PlayerPrefs.GetFloat("food") < PlayerPrefs.GetFloat("max"))
         {
             PlayerPrefs.SetInt("burak", PlayerPrefs.GetInt("burak") - 1);
-            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + f[2]);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + foodValue[2]);
             PlayerPrefs.SetInt("wage", PlayerPrefs.GetInt("wage") - wage[2]);
             changeValues();
             configureFood();
@@ -80,7 +80,7 @@ public class eatManager : MonoBehaviour
         if (PlayerPrefs.GetInt("kartofle") > 0 && PlayerPrefs.GetFloat("food") < PlayerPrefs.GetFloat("max"))
         {
             PlayerPrefs.SetInt("kartofle", PlayerPrefs.GetInt("kartofle") - 1);
-            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + f[3]);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + foodValue[3]);
             PlayerPrefs.SetInt("wage", PlayerPrefs.GetInt("wage") - wage[3]);
             changeValues();
             configureFood();
@@ -91,7 +91,7 @@ public class eatManager : MonoBehaviour
         if (PlayerPrefs.GetInt("bigos") > 0 && PlayerPrefs.GetFloat("food") < PlayerPrefs.GetFloat("max"))
         {
             PlayerPrefs.SetInt("bigos", PlayerPrefs.GetInt("bigos") - 1);
-            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food")+f[4]);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food")+foodValue[4]);
             PlayerPrefs.SetInt("wage", PlayerPrefs.GetInt("wage") - wage[4]);
             changeValues();
             configureFood();
@@ -102,7 +102,7 @@ public class eatManager : MonoBehaviour
         if (PlayerPrefs.GetInt("zurek") > 0 && PlayerPrefs.GetFloat("food") < PlayerPrefs.GetFloat("max"))
         {
             PlayerPrefs.SetInt("zurek", PlayerPrefs.GetInt("zurek") - 1);
-            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + f[5]);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + foodValue[5]);
             PlayerPrefs.SetInt("wage", PlayerPrefs.GetInt("wage") - wage[5]);
             changeValues();
             configureFood();
@@ -113,7 +113,7 @@ public class eatManager : MonoBehaviour
         if (PlayerPrefs.GetInt("chleb") > 0 && PlayerPrefs.GetFloat("food") < PlayerPrefs.GetFloat("max"))
         {
             PlayerPrefs.SetInt("chleb", PlayerPrefs.GetInt("chleb") - 1);
-            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + f[6]);
+            PlayerPrefs.SetFloat("food", PlayerPrefs.GetFloat("food") + foodValue[6]);
             PlayerPrefs.SetInt("wage", PlayerPrefs.GetInt("wage") - wage[6]);
             changeValues();
             configureFood();

@@ -197,12 +197,12 @@ public class statsManager : MonoBehaviour
         alert = GameObject.FindGameObjectWithTag("alert");
         if (alert == null)
         {
-            GameObject Messageaux;
-            Messageaux = Instantiate(Message);
-            Messageaux.SetActive(true);
-            Messageaux.tag = "alert";
-            Messageaux.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = content;
-            Destroy(Messageaux, 4);
+            GameObject messageClone;
+            messageClone = Instantiate(Message);
+            messageClone.SetActive(true);
+            messageClone.tag = "alert";
+            messageClone.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = content;
+            Destroy(messageClone, 4);
         }
     }
 
@@ -210,11 +210,11 @@ public class statsManager : MonoBehaviour
     {
 
 
-        GameObject Messageaux;
-        Messageaux = Instantiate(messageCompleteUI);
-        Messageaux.SetActive(true);
-        Messageaux.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = name;
-        Messageaux.transform.GetChild(0).GetChild(2).GetComponent<Text>().text = objective;
+        GameObject messageClone;
+        messageClone = Instantiate(messageCompleteUI);
+        messageClone.SetActive(true);
+        messageClone.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = name;
+        messageClone.transform.GetChild(0).GetChild(2).GetComponent<Text>().text = objective;
         PlayerPrefs.SetFloat("max", PlayerPrefs.GetFloat("max") + 50);
 
         //date set

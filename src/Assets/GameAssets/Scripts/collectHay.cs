@@ -15,9 +15,9 @@ public class collectHay : MonoBehaviour {
             pointsCounter = GameObject.FindGameObjectWithTag("counter");
             pointsCounter.GetComponent<Text>().text = HayBaleGenerator.points.ToString();
             pointsCounter.GetComponent<Animator>().Play("scaleText", 0, 0.5f);
-            GameObject carsh = Instantiate(collectCanvas, transform.position, Quaternion.identity);
-            carsh.transform.GetChild(0).GetComponent<Text>().text = "+"+PlayerPrefs.GetInt("valueT").ToString();
-            Destroy(carsh, 0.5f);
+            GameObject instance = Instantiate(collectCanvas, transform.position, Quaternion.identity);
+            instance.transform.GetChild(0).GetComponent<Text>().text = "+"+PlayerPrefs.GetInt("valueT").ToString();
+            Destroy(instance, 0.5f);
             Destroy(this.gameObject);
         }
 
